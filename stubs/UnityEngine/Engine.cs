@@ -105,7 +105,7 @@ namespace UnityEngine
             Input.buttonUp = false;
         }
 
-        public static void Tap(string nameOrPath) => Tap(Find(nameOrPath, false).transform.position);
+        public static void Tap(string nameOrPath) => Tap(GameObject.Find(nameOrPath).transform.position);
 
         public static void Key(KeyCode key)
         {
