@@ -54,11 +54,12 @@ public static class Scenes
         Node(gameMenu, "ScorePanel", 300, 0);
         var pics = new[] { Node(gameMenu, "Pic1", 0, 240), Node(gameMenu, "Pic2", 0, -240) };
         var markers = new GameObject[2][];
+        var pictureSize = new Vector2(709.19f, 450.597f);
         for (int p = 0; p < 2; p++)
         {
             pics[p].AddComponent<Image>();
-            ((RectTransform)pics[p].transform).size = new Vector2(709.19f, 450.597f);
-            pics[p].AddComponent<BoxCollider2D>().size = new Vector2(709.19f, 450.597f);
+            ((RectTransform)pics[p].transform).size = pictureSize;
+            pics[p].AddComponent<BoxCollider2D>().size = pictureSize;
             markers[p] = new GameObject[5];
             for (int i = 0; i < 5; i++)
             {
