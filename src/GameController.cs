@@ -548,6 +548,7 @@ public class GameController : MonoBehaviour
                 {
                     numberLevel += 1;
                     PlayerPrefs.SetInt("NumberQ", numberLevel);
+                    RefreshGame();
                 }
                 
             }

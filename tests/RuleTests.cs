@@ -27,6 +27,12 @@ public class RuleTests : GameTest
         gc.NextGame();
         Assert.Equal("Lv. 3", TextOf("LevelText"));
 
+        Launch(Enumerable.Range(18, 22).Select(i => $"WIN{i} {i}").ToArray());
+        OpenLevel(17);
+        Win();
+        gc.NextGame();
+        Assert.Equal("Lv. 40", TextOf("LevelText"));
+
         Launch(Enumerable.Range(1, 39).Where(i => i != 5).Select(i => $"WIN{i} {i}").Append("NumberQ 40").ToArray());
         OpenLevel(40);
         Win();
