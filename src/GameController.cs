@@ -234,8 +234,8 @@ public class GameController : MonoBehaviour
         soundBool = true;
 
         // NumberQ is a 1-based level number. A missing key reads as 0 and is raised to 1, so the
-        // first launch opens level 1.
-        if (PlayerPrefs.GetInt("NumberQ") == 0)
+        // first launch opens level 1; 41, saved when level 40 is won, goes back to 1 as well.
+        if (PlayerPrefs.GetInt("NumberQ") == 0 || PlayerPrefs.GetInt("NumberQ") > questionCount)
         {
             PlayerPrefs.SetInt("NumberQ", 1);
         }

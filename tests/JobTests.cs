@@ -29,6 +29,9 @@ public class JobTests : GameTest
         Assert.Equal("Lv. 7", TextOf("LevelText"));
         Assert.True(Find("Level3/Won").activeSelf);
         Assert.False(Find("Level4/Won").activeSelf);
+
+        Launch("WIN40 40", "NumberQ 41");
+        Assert.Equal("Lv. 1", TextOf("LevelText"));
     }
 
     [Fact]
