@@ -86,6 +86,7 @@ public class LevelScript : MonoBehaviour {
                 LevelViborMenu[listNumber].transform.GetChild(3).gameObject.SetActive(false);
                 LevelViborMenu[listNumber].transform.GetChild(1).GetComponent<Text>().alignment = TextAnchor.MiddleLeft;
                 LevelViborMenu[listNumber].GetComponent<Button>().enabled = false;
+                LevelViborMenu[listNumber].GetComponent<BoxCollider2D>().enabled = false;
             }
 
             
