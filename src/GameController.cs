@@ -1607,6 +1607,7 @@ public class GameController : MonoBehaviour
             rewardBasedVideo.OnAdRewarded -= HandleRewardBasedVideoRewarded;
             rewardBasedVideo.OnAdRewarded += HandleRewardBasedVideoRewarded;
             rewardBasedVideo.Show();
+            RequestRewardBasedVideo();
 
         }
         else

@@ -221,18 +221,23 @@ public class JobTests : GameTest
         Assert.Contains("rewarded video shown", Printed());
         Engine.Wait(1.2f);
         Assert.Equal("130", TextOf("GameMenu/ScorePanel/Text"));
+        Engine.AdsToGive = false;
         gc.AlmazMenuAds();
-        Assert.Contains("unity ad rewardedVideo", Printed());
+        Assert.Contains("rewarded video shown", Printed());
         Engine.Wait(1.2f);
         Assert.Equal(160, PlayerPrefs.GetInt("CoinsText"));
         Application.internetReachability = NetworkReachability.NotReachable;
         gc.AlmazMenuAds();
         Assert.True(Find("NoInternet").activeSelf);
         Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
-        Engine.AdsToGive = false;
         gc.AlmazMenuAds();
         Assert.True(Find("Totryletter").activeSelf);
         Assert.Equal(160, PlayerPrefs.GetInt("CoinsText"));
+        Engine.AdsToGive = true;
+        gc.AlmazMenuAds();
+        Assert.Contains("unity ad rewardedVideo", Printed());
+        Engine.Wait(1.2f);
+        Assert.Equal(190, PlayerPrefs.GetInt("CoinsText"));
 
         Launch("NumberQ 1", "WIN1 1");
         gc.AddCoinsClose();
