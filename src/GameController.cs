@@ -299,9 +299,9 @@ public class GameController : MonoBehaviour
 
         SetTarget();
 
-        // GetKey is true on every frame the key is held. backBool is cleared here and only set
-        // again 0.1 s later by BackMennu, so one press triggers one back step.
-        if (Input.GetKey(KeyCode.Escape) && backBool)
+        // GetKeyDown is true only on the frame the key goes down. backBool is cleared here and
+        // only set again 0.1 s later by BackMennu, so one press triggers one back step.
+        if (Input.GetKeyDown(KeyCode.Escape) && backBool)
         {
             if (MainMenu.transform.localPosition.x == -1300)
             {

@@ -48,7 +48,7 @@ namespace UnityEngine
             Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
             RewardBasedVideoAd.instance = null;
             Input.buttonDown = Input.buttonUp = false;
-            Input.heldKey = null;
+            Input.heldKey = Input.keyHeldBefore = null;
             LoadScene(0);
         }
 
@@ -80,6 +80,7 @@ namespace UnityEngine
                 if (time >= routine.resumeAt)
                     Step(routine);
             time += FrameTime;
+            Input.keyHeldBefore = Input.heldKey;
             if (sceneToLoad is int index)
             {
                 sceneToLoad = null;

@@ -12,13 +12,13 @@ namespace UnityEngine
     {
         public static Vector3 mousePosition;
         internal static bool buttonDown, buttonUp;
-        internal static KeyCode? heldKey;
+        internal static KeyCode? heldKey, keyHeldBefore;
 
         public static bool GetMouseButtonDown(int button) => button == 0 && buttonDown;
 
         public static bool GetMouseButtonUp(int button) => button == 0 && buttonUp;
 
-        public static bool GetKey(KeyCode key) => heldKey == key;
+        public static bool GetKeyDown(KeyCode key) => heldKey == key && keyHeldBefore != key;
     }
 
     public enum KeyCode
