@@ -1545,10 +1545,14 @@ public class GameController : MonoBehaviour
     }
 
     /// <summary>
-    /// A fresh InterstitialAd object is made on every request, and the old one is replaced.
+    /// A fresh InterstitialAd object is made on every request, and the old one is destroyed first.
     /// </summary>
     private void RequestInterstitial()
     {
+        if (contin != null)
+        {
+            contin.Destroy();
+        }
         contin = new InterstitialAd(videopakovi);
         AdRequest request = new AdRequest.Builder().Build();
         contin.LoadAd(request);

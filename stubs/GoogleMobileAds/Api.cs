@@ -59,6 +59,8 @@ namespace GoogleMobileAds.Api
             Console.WriteLine("interstitial shown");
             loaded = false;
         }
+
+        public void Destroy() => loaded = false;
     }
 
     public class RewardBasedVideoAd
