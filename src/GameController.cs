@@ -10,7 +10,7 @@ public class GameController : MonoBehaviour
 {
    
     private bool soundBool;
-    private bool mmm;
+    private bool coinsFlying;
     private bool backBool;
     public bool winLevels;
     
@@ -145,7 +145,7 @@ public class GameController : MonoBehaviour
 
     /// <summary>
     /// Only acts while the next button is visible, which keeps Back from cutting into the coin
-    /// flight in TTT, where that button is hidden.
+    /// flight in FlyCoins, where that button is hidden.
     /// </summary>
     public void BackToMenu()//Back Button
     {
@@ -181,7 +181,7 @@ public class GameController : MonoBehaviour
                         Right1[i].GetComponent<Image>().fillAmount = 0;
                         Right2[i].GetComponent<Image>().fillAmount = 0;
                     }
-                    mmm = false;
+                    coinsFlying = false;
                     // This toggles IsOpened rather than setting it, so it relies on the panel
                     // being open at this point.
                     Level.GetComponent<Animator>().SetBool("IsOpened", !Level.GetComponent<Animator>().GetBool("IsOpened"));
@@ -311,14 +311,14 @@ public class GameController : MonoBehaviour
             }
         }
 
-        // While mmm is set, a new TTT coroutine starts on every frame until coin 0 is within 0.1
-        // units of the score panel. Each coroutine moves the coins a little, so the overlapping
-        // runs together make up the flight.
-        if (mmm)
+        // While coinsFlying is set, a new FlyCoins coroutine starts on every frame until coin 0 is
+        // within 0.1 units of the score panel. Each coroutine moves the coins a little, so the
+        // overlapping runs together make up the flight.
+        if (coinsFlying)
         {
             if (Vector3.Distance(CoinsUp[0].transform.position, ScorePanel.position) > 0.1f)
             {
-                StartCoroutine(TTT());
+                StartCoroutine(FlyCoins());
             }
         }
     }
@@ -334,7 +334,7 @@ public class GameController : MonoBehaviour
     /// adds 1 coin to the saved total and is then hidden, so each coin pays out only once: 5 coins
     /// give +5.
     /// </summary>
-    IEnumerator TTT()
+    IEnumerator FlyCoins()
     {
         
         NextButtonGameobject.SetActive(false);
@@ -612,7 +612,7 @@ public class GameController : MonoBehaviour
 
         }
         StartCoroutine(ReturnCoin());
-        mmm = false;
+        coinsFlying = false;
         // This toggles IsOpened, so it assumes the win panel is open when Next is pressed.
         Level.GetComponent<Animator>().SetBool("IsOpened", !Level.GetComponent<Animator>().GetBool("IsOpened"));
     }
@@ -715,7 +715,7 @@ public class GameController : MonoBehaviour
                     Right2[i].GetComponent<Image>().fillAmount = 0;
                 }
                 // Starts the coin flight checked in Update.
-                mmm = true;
+                coinsFlying = true;
 
             }
         }
