@@ -685,7 +685,7 @@ public class GameController : MonoBehaviour
                     soundSource.GetComponent<AudioSource>().PlayOneShot(WinLevel);
                 }
                 countRight = 0;
-                countRightText.text = countRight + "/" + 5.ToString();
+                countRightText.text = countRight + "/" + 5;
                 Level.transform.Find("WinAndFlagsPanel/FlagImage").GetComponent<Image>().sprite = Resources.Load("Flags/" + numberLevel, typeof(Sprite)) as Sprite;
                 Level.transform.Find("WinAndFlagsPanel/FlagText").GetComponent<Text>().text = Capital[kordInt, 0] + " - " + Capital[kordInt, 1];
 
@@ -770,7 +770,7 @@ public class GameController : MonoBehaviour
                     if (obj.GetComponent<Image>().fillAmount != 1)
                     {
                         countRight += 1;
-                        countRightText.text = countRight + "/" + 5.ToString();
+                        countRightText.text = countRight + "/" + 5;
 
                         if (PlayerPrefs.GetString("Sound") != "no")
                         {
@@ -909,7 +909,7 @@ public class GameController : MonoBehaviour
                     PlayerPrefs.SetInt("CoinsText", PlayerPrefs.GetInt("CoinsText") - 25);
                     ScorePanel.GetComponentInChildren<Text>().text = PlayerPrefs.GetInt("CoinsText").ToString();
                     ls.LevelsViborCanvasGameobject.transform.Find("LevelS/UpMenu/ScorePanel/Text").GetComponent<Text>().text = PlayerPrefs.GetInt("CoinsText").ToString();
-                    countRightText.text = countRight + "/" + 5.ToString();
+                    countRightText.text = countRight + "/" + 5;
 
                     if (PlayerPrefs.GetString("Sound") != "no")
                     {
@@ -1026,41 +1026,41 @@ public class GameController : MonoBehaviour
                                           { "Гамбия", "Банжул" },
                                           { "Гана", "Аккра" },
                                           { "Гватемала", "Гватемала" } };
-            MainMenu.transform.Find("Start/Text").GetComponent<Text>().text = "Начать игру".ToString();
+            MainMenu.transform.Find("Start/Text").GetComponent<Text>().text = "Начать игру";
             MainMenu.transform.Find("Start/Text").GetComponent<Text>().font = Resources.Load("Fonts/arialbd", typeof(Font))as Font;
 
-            MainMenu.transform.Find("Rate/Text").GetComponent<Text>().text = "Оценить".ToString();
+            MainMenu.transform.Find("Rate/Text").GetComponent<Text>().text = "Оценить";
             MainMenu.transform.Find("Rate/Text").GetComponent<Text>().font = Resources.Load("Fonts/arialbd", typeof(Font)) as Font;
 
 
-            MainMenu.transform.Find("OttherGames/Text").GetComponent<Text>().text = "Другие игры".ToString();
+            MainMenu.transform.Find("OttherGames/Text").GetComponent<Text>().text = "Другие игры";
             MainMenu.transform.Find("OttherGames/Text").GetComponent<Text>().font = Resources.Load("Fonts/arialbd",typeof(Font)) as Font;
            
-            MainMenu.transform.Find("Exit/Text").GetComponent<Text>().text = "Выход".ToString();
+            MainMenu.transform.Find("Exit/Text").GetComponent<Text>().text = "Выход";
             MainMenu.transform.Find("Exit/Text").GetComponent<Text>().font = Resources.Load("Fonts/arialbd",typeof(Font)) as Font;
 
-            MainMenu.transform.Find("Language/Text").GetComponent<Text>().text = "Русский".ToString();
+            MainMenu.transform.Find("Language/Text").GetComponent<Text>().text = "Русский";
             MainMenu.transform.Find("Language/Text").GetComponent<Text>().font = Resources.Load("Fonts/arialbd",typeof(Font)) as Font;
 
             MainMenu.transform.Find("Language/FlagImage").GetComponent<Image>().sprite = Resources.Load("Languages/Rossiya", typeof(Sprite)) as Sprite;
 
 
-            GameMenu.transform.Find("Help/Text").GetComponent<Text>().text = "Помощь".ToString();
+            GameMenu.transform.Find("Help/Text").GetComponent<Text>().text = "Помощь";
             GameMenu.transform.Find("Help/Text").GetComponent<Text>().font = Resources.GetBuiltinResource(typeof(Font), "Arial.ttf") as Font;
             
-            GameMenu.transform.Find("CoinDown/Text").GetComponent<Text>().text = "Монеты".ToString();
+            GameMenu.transform.Find("CoinDown/Text").GetComponent<Text>().text = "Монеты";
             GameMenu.transform.Find("CoinDown/Text").GetComponent<Text>().font = Resources.GetBuiltinResource(typeof(Font), "Arial.ttf") as Font;
 
-            GameMenu.transform.Find("LEVEL/WinAndFlagsPanel/Text").GetComponent<Text>().text = "ВЫ ВЫИГРАЛИ!".ToString();
+            GameMenu.transform.Find("LEVEL/WinAndFlagsPanel/Text").GetComponent<Text>().text = "ВЫ ВЫИГРАЛИ!";
             GameMenu.transform.Find("LEVEL/WinAndFlagsPanel/Text").GetComponent<Text>().font = Resources.Load("Fonts/arialbd", typeof(Font)) as Font;
 
             
-            GameMenu.transform.Find("LEVEL/NextButton/Text").GetComponent<Text>().text = "ДАЛЬШЕ".ToString();
+            GameMenu.transform.Find("LEVEL/NextButton/Text").GetComponent<Text>().text = "ДАЛЬШЕ";
             GameMenu.transform.Find("LEVEL/NextButton/Text").GetComponent<Text>().font = Resources.Load("Fonts/arialbd", typeof(Font)) as Font;
 
             
             GameMenu.transform.Find("Victory/VictoryImage").GetComponent<Image>().sprite = Resources.Load("Champion/ruseren", typeof(Sprite)) as Sprite;
-            GameMenu.transform.Find("Victory/Update/Text").GetComponent<Text>().text = "Проверить обновление".ToString();
+            GameMenu.transform.Find("Victory/Update/Text").GetComponent<Text>().text = "Проверить обновление";
             GameMenu.transform.Find("Victory/Update/Text").GetComponent<Text>().font = Resources.Load("Fonts/arialbd", typeof(Font)) as Font;
 
             GameMenu.transform.Find("AddCoinPannel/AddCoin/Text").GetComponent<Text>().text = "Посмотрите рекламу и получите\n30 золотых монет";
@@ -1128,41 +1128,41 @@ public class GameController : MonoBehaviour
                                           { "Գամբիա", "Բանջուլ" },
                                           { "Գանա", "Աքրա" },
                                           { "Գվատեմալա", "Գվատեմալա" } };
-            MainMenu.transform.Find("Start/Text").GetComponent<Text>().text = "êÏë»É Ë³ÕÁ".ToString();
+            MainMenu.transform.Find("Start/Text").GetComponent<Text>().text = "êÏë»É Ë³ÕÁ";
             MainMenu.transform.Find("Start/Text").GetComponent<Text>().font = Resources.Load("Fonts/ArmSport Bold", typeof(Font)) as Font;
 
-            MainMenu.transform.Find("Rate/Text").GetComponent<Text>().text = "¶Ý³Ñ³ï»É".ToString();
+            MainMenu.transform.Find("Rate/Text").GetComponent<Text>().text = "¶Ý³Ñ³ï»É";
             MainMenu.transform.Find("Rate/Text").GetComponent<Text>().font = Resources.Load("Fonts/ArmSport Bold", typeof(Font)) as Font;
 
 
-            MainMenu.transform.Find("OttherGames/Text").GetComponent<Text>().text = "²ÛÉ Ë³Õ»ñ".ToString();
+            MainMenu.transform.Find("OttherGames/Text").GetComponent<Text>().text = "²ÛÉ Ë³Õ»ñ";
             MainMenu.transform.Find("OttherGames/Text").GetComponent<Text>().font = Resources.Load("Fonts/ArmSport Bold", typeof(Font)) as Font;
 
-            MainMenu.transform.Find("Exit/Text").GetComponent<Text>().text = "¸áõñë ·³É".ToString();
+            MainMenu.transform.Find("Exit/Text").GetComponent<Text>().text = "¸áõñë ·³É";
             MainMenu.transform.Find("Exit/Text").GetComponent<Text>().font = Resources.Load("Fonts/ArmSport Bold", typeof(Font)) as Font;
 
-            MainMenu.transform.Find("Language/Text").GetComponent<Text>().text = "Ð³Û»ñ»Ý".ToString();
+            MainMenu.transform.Find("Language/Text").GetComponent<Text>().text = "Ð³Û»ñ»Ý";
             MainMenu.transform.Find("Language/Text").GetComponent<Text>().font = Resources.Load("Fonts/ArmSport Bold", typeof(Font)) as Font;
 
             MainMenu.transform.Find("Language/FlagImage").GetComponent<Image>().sprite = Resources.Load("Languages/Armenia", typeof(Sprite)) as Sprite;
 
 
-            GameMenu.transform.Find("Help/Text").GetComponent<Text>().text = "ú·ÝáõÃÛáõÝ".ToString();
+            GameMenu.transform.Find("Help/Text").GetComponent<Text>().text = "ú·ÝáõÃÛáõÝ";
             GameMenu.transform.Find("Help/Text").GetComponent<Text>().font = Resources.Load("Fonts/ArmSport Bold", typeof(Font)) as Font;
             
-            GameMenu.transform.Find("CoinDown/Text").GetComponent<Text>().text = "àëÏÇÝ»ñ".ToString();
+            GameMenu.transform.Find("CoinDown/Text").GetComponent<Text>().text = "àëÏÇÝ»ñ";
             GameMenu.transform.Find("CoinDown/Text").GetComponent<Text>().font = Resources.Load("Fonts/ArmSport Bold", typeof(Font)) as Font;
 
-            GameMenu.transform.Find("LEVEL/WinAndFlagsPanel/Text").GetComponent<Text>().text = "¸àôø Ð²ÔÂºòÆø".ToString();
+            GameMenu.transform.Find("LEVEL/WinAndFlagsPanel/Text").GetComponent<Text>().text = "¸àôø Ð²ÔÂºòÆø";
             GameMenu.transform.Find("LEVEL/WinAndFlagsPanel/Text").GetComponent<Text>().font = Resources.Load("Fonts/ArmSport Bold", typeof(Font)) as Font;
 
             
-            GameMenu.transform.Find("LEVEL/NextButton/Text").GetComponent<Text>().text = "²è²æ".ToString();
+            GameMenu.transform.Find("LEVEL/NextButton/Text").GetComponent<Text>().text = "²è²æ";
             GameMenu.transform.Find("LEVEL/NextButton/Text").GetComponent<Text>().font = Resources.Load("Fonts/ArmSport Bold", typeof(Font)) as Font;
 
             
             GameMenu.transform.Find("Victory/VictoryImage").GetComponent<Image>().sprite = Resources.Load("Champion/hayeren", typeof(Sprite)) as Sprite;
-            GameMenu.transform.Find("Victory/Update/Text").GetComponent<Text>().text = "êïáõ·»É Ã³ñÙ³óÙ³Ý Ñ³Ù³ñ".ToString();
+            GameMenu.transform.Find("Victory/Update/Text").GetComponent<Text>().text = "êïáõ·»É Ã³ñÙ³óÙ³Ý Ñ³Ù³ñ";
             GameMenu.transform.Find("Victory/Update/Text").GetComponent<Text>().font = Resources.Load("Fonts/ArmSport Bold", typeof(Font)) as Font;
         
 
@@ -1229,40 +1229,40 @@ public class GameController : MonoBehaviour
                                           { "The Gambia", "Banjul" },
                                           { "Ghana", "Accra" },
                                           { "Guatemala", "Guatemala" } };
-            MainMenu.transform.Find("Start/Text").GetComponent<Text>().text = "Start".ToString();
+            MainMenu.transform.Find("Start/Text").GetComponent<Text>().text = "Start";
             MainMenu.transform.Find("Start/Text").GetComponent<Text>().font = Resources.Load("Fonts/arialbd", typeof(Font)) as Font;
 
-            MainMenu.transform.Find("Rate/Text").GetComponent<Text>().text = "Rate it".ToString();
+            MainMenu.transform.Find("Rate/Text").GetComponent<Text>().text = "Rate it";
             MainMenu.transform.Find("Rate/Text").GetComponent<Text>().font = Resources.Load("Fonts/arialbd", typeof(Font)) as Font;
 
-            MainMenu.transform.Find("OttherGames/Text").GetComponent<Text>().text = "Other games".ToString();
+            MainMenu.transform.Find("OttherGames/Text").GetComponent<Text>().text = "Other games";
             MainMenu.transform.Find("OttherGames/Text").GetComponent<Text>().font = Resources.Load("Fonts/arialbd", typeof(Font)) as Font;
 
-            MainMenu.transform.Find("Exit/Text").GetComponent<Text>().text = "Exit".ToString();
+            MainMenu.transform.Find("Exit/Text").GetComponent<Text>().text = "Exit";
             MainMenu.transform.Find("Exit/Text").GetComponent<Text>().font = Resources.Load("Fonts/arialbd", typeof(Font))as Font;
 
-            MainMenu.transform.Find("Language/Text").GetComponent<Text>().text = "English".ToString();
+            MainMenu.transform.Find("Language/Text").GetComponent<Text>().text = "English";
             MainMenu.transform.Find("Language/Text").GetComponent<Text>().font = Resources.Load("Fonts/arialbd", typeof(Font))as Font;
 
             MainMenu.transform.Find("Language/FlagImage").GetComponent<Image>().sprite = Resources.Load("Languages/Velikobritaniya",typeof(Sprite))as Sprite;
 
 
-            GameMenu.transform.Find("Help/Text").GetComponent<Text>().text = "Help".ToString();
+            GameMenu.transform.Find("Help/Text").GetComponent<Text>().text = "Help";
             GameMenu.transform.Find("Help/Text").GetComponent<Text>().font = Resources.Load("Fonts/arialbd", typeof(Font))as Font;
             
-            GameMenu.transform.Find("CoinDown/Text").GetComponent<Text>().text = "Coins".ToString();
+            GameMenu.transform.Find("CoinDown/Text").GetComponent<Text>().text = "Coins";
             GameMenu.transform.Find("CoinDown/Text").GetComponent<Text>().font = Resources.Load("Fonts/arialbd", typeof(Font))as Font;
 
-            GameMenu.transform.Find("LEVEL/WinAndFlagsPanel/Text").GetComponent<Text>().text = "YOU WON!".ToString();
+            GameMenu.transform.Find("LEVEL/WinAndFlagsPanel/Text").GetComponent<Text>().text = "YOU WON!";
             GameMenu.transform.Find("LEVEL/WinAndFlagsPanel/Text").GetComponent<Text>().font = Resources.Load("Fonts/arialbd", typeof(Font))as Font;
 
            
-            GameMenu.transform.Find("LEVEL/NextButton/Text").GetComponent<Text>().text = "NEXT".ToString();
+            GameMenu.transform.Find("LEVEL/NextButton/Text").GetComponent<Text>().text = "NEXT";
             GameMenu.transform.Find("LEVEL/NextButton/Text").GetComponent<Text>().font = Resources.Load("Fonts/arialbd", typeof(Font))as Font;
 
             
             GameMenu.transform.Find("Victory/VictoryImage").GetComponent<Image>().sprite = Resources.Load("Champion/angleren", typeof(Sprite))as Sprite;
-            GameMenu.transform.Find("Victory/Update/Text").GetComponent<Text>().text = "Check for update".ToString();
+            GameMenu.transform.Find("Victory/Update/Text").GetComponent<Text>().text = "Check for update";
             GameMenu.transform.Find("Victory/Update/Text").GetComponent<Text>().font = Resources.Load("Fonts/arialbd", typeof(Font))as Font;
 
             GameMenu.transform.Find("AddCoinPannel/AddCoin/Text").GetComponent<Text>().text = "Look at the ads and get 30 gold coins";
@@ -1327,40 +1327,40 @@ public class GameController : MonoBehaviour
                                           { "გამბია", "ბანჯული" },
                                           { "განა", "აკრა" },
                                           { "გვატემალა", "გვატემალა" } };
-            MainMenu.transform.Find("Start/Text").GetComponent<Text>().text = "დაწყება".ToString();
+            MainMenu.transform.Find("Start/Text").GetComponent<Text>().text = "დაწყება";
             MainMenu.transform.Find("Start/Text").GetComponent<Text>().font = Resources.Load("Fonts/arialbd", typeof(Font)) as Font;
 
-            MainMenu.transform.Find("Rate/Text").GetComponent<Text>().text = "შეაფასე იგი".ToString();
+            MainMenu.transform.Find("Rate/Text").GetComponent<Text>().text = "შეაფასე იგი";
             MainMenu.transform.Find("Rate/Text").GetComponent<Text>().font = Resources.Load("Fonts/arialbd", typeof(Font)) as Font;
 
-            MainMenu.transform.Find("OttherGames/Text").GetComponent<Text>().text = "სხვა თამაშები".ToString();
+            MainMenu.transform.Find("OttherGames/Text").GetComponent<Text>().text = "სხვა თამაშები";
             MainMenu.transform.Find("OttherGames/Text").GetComponent<Text>().font = Resources.Load("Fonts/arialbd", typeof(Font)) as Font;
 
-            MainMenu.transform.Find("Exit/Text").GetComponent<Text>().text = "გასვლა".ToString();
+            MainMenu.transform.Find("Exit/Text").GetComponent<Text>().text = "გასვლა";
             MainMenu.transform.Find("Exit/Text").GetComponent<Text>().font = Resources.Load("Fonts/arialbd", typeof(Font)) as Font;
 
-            MainMenu.transform.Find("Language/Text").GetComponent<Text>().text = "ქართული".ToString();
+            MainMenu.transform.Find("Language/Text").GetComponent<Text>().text = "ქართული";
             MainMenu.transform.Find("Language/Text").GetComponent<Text>().font = Resources.Load("Fonts/arialbd", typeof(Font))as Font;
 
             MainMenu.transform.Find("Language/FlagImage").GetComponent<Image>().sprite = Resources.Load("Languages/Gruziya", typeof(Sprite))as Sprite;
 
 
-            GameMenu.transform.Find("Help/Text").GetComponent<Text>().text = "დახმარება".ToString();
+            GameMenu.transform.Find("Help/Text").GetComponent<Text>().text = "დახმარება";
             GameMenu.transform.Find("Help/Text").GetComponent<Text>().font = Resources.GetBuiltinResource(typeof(Font), "Arial.ttf") as Font;
             
-            GameMenu.transform.Find("CoinDown/Text").GetComponent<Text>().text = "მონეტები".ToString();
+            GameMenu.transform.Find("CoinDown/Text").GetComponent<Text>().text = "მონეტები";
             GameMenu.transform.Find("CoinDown/Text").GetComponent<Text>().font = Resources.GetBuiltinResource(typeof(Font), "Arial.ttf") as Font;
 
-            GameMenu.transform.Find("LEVEL/WinAndFlagsPanel/Text").GetComponent<Text>().text = "თქვენ მოგეწონათ".ToString();
+            GameMenu.transform.Find("LEVEL/WinAndFlagsPanel/Text").GetComponent<Text>().text = "თქვენ მოგეწონათ";
             GameMenu.transform.Find("LEVEL/WinAndFlagsPanel/Text").GetComponent<Text>().font = Resources.Load("Fonts/arialbd", typeof(Font)) as Font;
 
             
-            GameMenu.transform.Find("LEVEL/NextButton/Text").GetComponent<Text>().text = "წინ".ToString();
+            GameMenu.transform.Find("LEVEL/NextButton/Text").GetComponent<Text>().text = "წინ";
             GameMenu.transform.Find("LEVEL/NextButton/Text").GetComponent<Text>().font = Resources.Load("Fonts/arialbd", typeof(Font)) as Font;
 
             
             GameMenu.transform.Find("Victory/VictoryImage").GetComponent<Image>().sprite = Resources.Load("Champion/vraceren", typeof(Sprite))as Sprite;
-            GameMenu.transform.Find("Victory/Update/Text").GetComponent<Text>().text = "შეამოწმეთ განახლება".ToString();
+            GameMenu.transform.Find("Victory/Update/Text").GetComponent<Text>().text = "შეამოწმეთ განახლება";
             GameMenu.transform.Find("Victory/Update/Text").GetComponent<Text>().font = Resources.GetBuiltinResource(typeof(Font), "Arial.ttf") as Font;
 
             GameMenu.transform.Find("AddCoinPannel/AddCoin/Text").GetComponent<Text>().text = "შეხედეთ რეკლამებს და მიიღეთ 30 ოქროს მონეტა";
@@ -1424,40 +1424,40 @@ public class GameController : MonoBehaviour
                                           { "감비아", "반줄" },
                                           { "가나", "아크라" },
                                           { "과테말라", "과테말라" } };
-            MainMenu.transform.Find("Start/Text").GetComponent<Text>().text = "스타트".ToString();
+            MainMenu.transform.Find("Start/Text").GetComponent<Text>().text = "스타트";
             MainMenu.transform.Find("Start/Text").GetComponent<Text>().font = Resources.Load("Fonts/arialbd", typeof(Font)) as Font;
 
-            MainMenu.transform.Find("Rate/Text").GetComponent<Text>().text = "평점".ToString();
+            MainMenu.transform.Find("Rate/Text").GetComponent<Text>().text = "평점";
             MainMenu.transform.Find("Rate/Text").GetComponent<Text>().font = Resources.Load("Fonts/arialbd", typeof(Font)) as Font;
 
-            MainMenu.transform.Find("OttherGames/Text").GetComponent<Text>().text = "기타 게임".ToString();
+            MainMenu.transform.Find("OttherGames/Text").GetComponent<Text>().text = "기타 게임";
             MainMenu.transform.Find("OttherGames/Text").GetComponent<Text>().font = Resources.Load("Fonts/arialbd", typeof(Font)) as Font;
 
-            MainMenu.transform.Find("Exit/Text").GetComponent<Text>().text = "출구".ToString();
+            MainMenu.transform.Find("Exit/Text").GetComponent<Text>().text = "출구";
             MainMenu.transform.Find("Exit/Text").GetComponent<Text>().font = Resources.Load("Fonts/arialbd", typeof(Font))as Font;
 
-            MainMenu.transform.Find("Language/Text").GetComponent<Text>().text = "한국어".ToString();
+            MainMenu.transform.Find("Language/Text").GetComponent<Text>().text = "한국어";
             MainMenu.transform.Find("Language/Text").GetComponent<Text>().font = Resources.Load("Fonts/arialbd", typeof(Font))as Font;
 
             MainMenu.transform.Find("Language/FlagImage").GetComponent<Image>().sprite = Resources.Load("Languages/Yujnaya-Koreya", typeof(Sprite))as Sprite;
 
 
-            GameMenu.transform.Find("Help/Text").GetComponent<Text>().text = "도움".ToString();
+            GameMenu.transform.Find("Help/Text").GetComponent<Text>().text = "도움";
             GameMenu.transform.Find("Help/Text").GetComponent<Text>().font = Resources.Load("Fonts/arialbd", typeof(Font))as Font;
             
-            GameMenu.transform.Find("CoinDown/Text").GetComponent<Text>().text = "동전".ToString();
+            GameMenu.transform.Find("CoinDown/Text").GetComponent<Text>().text = "동전";
             GameMenu.transform.Find("CoinDown/Text").GetComponent<Text>().font = Resources.Load("Fonts/arialbd", typeof(Font))as Font;
 
-            GameMenu.transform.Find("LEVEL/WinAndFlagsPanel/Text").GetComponent<Text>().text = "승리하셨습니다".ToString();
+            GameMenu.transform.Find("LEVEL/WinAndFlagsPanel/Text").GetComponent<Text>().text = "승리하셨습니다";
             GameMenu.transform.Find("LEVEL/WinAndFlagsPanel/Text").GetComponent<Text>().font = Resources.Load("Fonts/arialbd", typeof(Font))as Font;
 
            
-            GameMenu.transform.Find("LEVEL/NextButton/Text").GetComponent<Text>().text = "다음".ToString();
+            GameMenu.transform.Find("LEVEL/NextButton/Text").GetComponent<Text>().text = "다음";
             GameMenu.transform.Find("LEVEL/NextButton/Text").GetComponent<Text>().font = Resources.Load("Fonts/arialbd", typeof(Font))as Font;
 
             
             GameMenu.transform.Find("Victory/VictoryImage").GetComponent<Image>().sprite = Resources.Load("Champion/koreren", typeof(Sprite))as Sprite;
-            GameMenu.transform.Find("Victory/Update/Text").GetComponent<Text>().text = "업데이트를 확인".ToString();
+            GameMenu.transform.Find("Victory/Update/Text").GetComponent<Text>().text = "업데이트를 확인";
             GameMenu.transform.Find("Victory/Update/Text").GetComponent<Text>().font = Resources.Load("Fonts/arialbd", typeof(Font))as Font;
 
             GameMenu.transform.Find("AddCoinPannel/AddCoin/Text").GetComponent<Text>().text = "광고를 보면 30 수 있으며, 금화";
