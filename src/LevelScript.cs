@@ -56,7 +56,7 @@ public class LevelScript : MonoBehaviour {
 		for (int i = 1; i <= levelPrefabCount; i++) {
 
 
-			Levels = (GameObject)Instantiate (LevelsPrefab);
+			Levels = Instantiate (LevelsPrefab);
 			Levels.name = "Level" + i;
 
 			LevelViborMenu.Add(Levels);
