@@ -624,7 +624,7 @@ public class GameController : MonoBehaviour
     void InfoPics()
     {
 
-        kordRight = new float[40, 12]	{{ -231, 188.4f,	-230.2f,	38.8f	, -25.8f	, 174.9f	, 47.4f	, -27.8f	, 201.9f , 97.0f ,88.0f ,  88.0f },
+        kordRight = new float[questionCount, 12]	{{ -231, 188.4f,	-230.2f,	38.8f	, -25.8f	, 174.9f	, 47.4f	, -27.8f	, 201.9f , 97.0f ,88.0f ,  88.0f },
                                         { -236.5f,	-57.2f	, -154.4f	, -132.3f	, -17.0f	, 168.0f	, 184.0f	, 138.0f	, 283.0f , -180.0f ,70.0f ,70.0f},
                                         { -224.4f,	-72	    , -198	    , -142	    , -109	    , 15	    , -85	    , -162	    , 18    	, 136	 , 163.6f ,163.6f},
                                         { -323.1f,	-6.7f	, -284.4f	, -182.1f	, 26	    , -129.4f	, 44.5f 	, 111.9f	, 268.5f  , -13.6f ,70.0f ,70.0f},
@@ -986,7 +986,7 @@ public class GameController : MonoBehaviour
         if (index == 0)
         {
             PlayerPrefs.SetInt("LanguageNumber", 0);
-            Capital = new string[40, 2] { { "Армения", "Ереван" },
+            Capital = new string[questionCount, 2] { { "Армения", "Ереван" },
                                           { "Австралия", "Канберра"},
                                           { "Австрия", "Вена"},
                                           { "Азербайджан", "Баку"},
@@ -1088,7 +1088,7 @@ public class GameController : MonoBehaviour
         else if (index == 1)
         {
             PlayerPrefs.SetInt("LanguageNumber", 1);
-            Capital = new string[40, 2] { { "Հայաստան", "Երևան" },
+            Capital = new string[questionCount, 2] { { "Հայաստան", "Երևան" },
                                           { "Ավստրալիա", "Կանբերրա"},
                                           { "Ավստրիա", "Վիեննա"},
                                           { "Ադրբեջան", "Բաքու"},
@@ -1189,7 +1189,7 @@ public class GameController : MonoBehaviour
         if (index == 2)
         {
             PlayerPrefs.SetInt("LanguageNumber", 2);
-            Capital = new string[40, 2] { { "Armenia", "Yerevan" },
+            Capital = new string[questionCount, 2] { { "Armenia", "Yerevan" },
                                           { "Australia", "Canberra"},
                                           { "Austria", "Vienna"},
                                           { "Azerbaijan", "Baku"},
@@ -1287,7 +1287,7 @@ public class GameController : MonoBehaviour
         else if (index == 3)
         {
             PlayerPrefs.SetInt("LanguageNumber", 3);
-            Capital = new string[40, 2] { { "სომხეთი", "ერევანი" },
+            Capital = new string[questionCount, 2] { { "სომხეთი", "ერევანი" },
                                           { "ავსტრალია", "კანბერა"},
                                           { "ავსტრია", "ვენა"},
                                           { "აზერბაიჯანი", "ბაქო"},
@@ -1384,7 +1384,7 @@ public class GameController : MonoBehaviour
         else if (index == 4)
         {
             PlayerPrefs.SetInt("LanguageNumber", 4);
-            Capital = new string[40, 2] { { "아르메니아", "예레반" },
+            Capital = new string[questionCount, 2] { { "아르메니아", "예레반" },
                                           { "오스트레일리아", "캔버라"},
                                           { "오스트리아", "비엔나"},
                                           { "아제르바이잔", "바쿠"},

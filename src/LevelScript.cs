@@ -80,7 +80,7 @@ public class LevelScript : MonoBehaviour {
 
 
         }
-            if(i>40)
+            if(i>GameController.questionCount)
             {
                 LevelViborMenu[listNumber].transform.GetChild(0).GetComponentInChildren<Image>().sprite = Resources.Load("comingsoon", typeof(Sprite)) as Sprite;
                 LevelViborMenu[listNumber].transform.GetChild(3).gameObject.SetActive(false);
