@@ -415,12 +415,7 @@ public class GameController : MonoBehaviour
                 {
                     if (k == i * 2)
                     {
-                        if (kordRight[kordInt, k] < 0)
-                        {
-                            rightKordinatX[i] = kordRight[kordInt, k] - (kordRight[kordInt, k] - kordRight[kordInt, k]);
-                        }
-                        rightKordinatX[i] = Pics[0].GetComponent<RectTransform>().rect.width / 709.19f;
-                        rightKordinatX[i] = kordRight[kordInt, k] * rightKordinatX[i];
+                        rightKordinatX[i] = kordRight[kordInt, k] * (Pics[0].GetComponent<RectTransform>().rect.width / 709.19f);
 
 
                     }
@@ -459,12 +454,7 @@ public class GameController : MonoBehaviour
 
                     if (k == i * 2)
                     {
-                        if (kordRight[kordInt, k + 1] < 0)
-                        {
-                            rightKordinatY[i] = kordRight[kordInt, k + 1] - (kordRight[kordInt, k + 1] - kordRight[kordInt, k + 1]);
-                        }
-                        rightKordinatY[i] = Pics[0].GetComponent<RectTransform>().rect.height / 450.597f;
-                        rightKordinatY[i] = kordRight[kordInt, k + 1] * rightKordinatY[i];
+                        rightKordinatY[i] = kordRight[kordInt, k + 1] * (Pics[0].GetComponent<RectTransform>().rect.height / 450.597f);
 
                     }
                 }
